@@ -1,0 +1,15 @@
+-- The MIVENIX database: one row per run of a batch program, dates yyyyMMdd and times HHmmss,
+-- the end date and time blank while the run is going.
+CREATE DATABASE IF NOT EXISTS MIVENIX;
+CREATE TABLE IF NOT EXISTS MIVENIX.AAPLOG (
+    AAPCOMP VARCHAR(20) NOT NULL,
+    AAPSDAT CHAR(8) NOT NULL,
+    AAPSTIM CHAR(6) NOT NULL,
+    AAPEDAT CHAR(8) NOT NULL DEFAULT '',
+    AAPETIM CHAR(6) NOT NULL DEFAULT '',
+    AAPRGIP VARCHAR(40) NOT NULL DEFAULT '',
+    AAPSTAT VARCHAR(10) NOT NULL DEFAULT '',
+    PRIMARY KEY (AAPCOMP, AAPSDAT, AAPSTIM)
+);
+CREATE USER IF NOT EXISTS 'batch'@'localhost' IDENTIFIED BY 'batch';
+GRANT SELECT, INSERT, DELETE ON MIVENIX.* TO 'batch'@'localhost';

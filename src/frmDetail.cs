@@ -57,9 +57,9 @@ namespace BATCHSEARCH
                         ldatETime = Convert.ToDateTime(Fn.FormatStringToDate(ldt.Rows[i]["AAPEDAT"].ToString().Trim()) + " " + Fn.FormatStringToTime(ldt.Rows[i]["AAPETIM"].ToString().Trim()));                    
                     }
                     ldatDiffTime = ldatETime - ldatsTime;
-                    // Only the Hours, Minutes and Seconds parts are shown and Days are dropped, so
-                    // a run of 1 day 2h 3m 4s displays as 02:03:04.
-                    Sheet.Cells[Sheet.Rows.Count - 1, Sheet.Columns["DIFFTIME"].Index].Value = string.Format("{0:##:##:##}", ldatDiffTime.Hours.ToString().PadLeft(2, Convert.ToChar("0")) + ":" + ldatDiffTime.Minutes.ToString().PadLeft(2, Convert.ToChar("0")) + ":" + ldatDiffTime.Seconds.ToString().PadLeft(2, Convert.ToChar("0")));
+                    // Whole days are counted into the hours, so a run of 1 day 2h 3m 4s displays
+                    // as 26:03:04.
+                    Sheet.Cells[Sheet.Rows.Count - 1, Sheet.Columns["DIFFTIME"].Index].Value = string.Format("{0:##:##:##}", ((int)ldatDiffTime.TotalHours).ToString().PadLeft(2, Convert.ToChar("0")) + ":" + ldatDiffTime.Minutes.ToString().PadLeft(2, Convert.ToChar("0")) + ":" + ldatDiffTime.Seconds.ToString().PadLeft(2, Convert.ToChar("0")));
                 }
 
                 this.ShowDialog(roFrm);

@@ -27,7 +27,7 @@ namespace BATCHSEARCH.Tests
 
         static void Insert(string rsCOMP, string rsSDAT, string rsSTIM, string rsEDAT, string rsETIM, string rsSTAT)
         {
-            Exec("INSERT INTO AAPLOG VALUES (@p0, @p1, @p2, @p3, @p4, '10.0.0.1', @p5)", rsCOMP, rsSDAT, rsSTIM, rsEDAT, rsETIM, rsSTAT);
+            Exec("INSERT INTO AAPLOG VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)", rsCOMP, rsSDAT, rsSTIM, rsEDAT, rsETIM, "10.0.0.1", rsSTAT);
         }
 
         public frmDetailTests()

@@ -88,8 +88,7 @@ namespace BATCHSEARCH
 
         private void frmDetail_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character 27 is Escape.
-            if (e.KeyChar == (char)27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 this.Close();
             }
@@ -97,7 +96,7 @@ namespace BATCHSEARCH
 
         private void spdList_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if(e.KeyChar == (char)27)
+            if(e.KeyChar == (char)Keys.Escape)
             {
                 this.Close();
             }

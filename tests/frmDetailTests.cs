@@ -47,7 +47,7 @@ namespace BATCHSEARCH.Tests
         static void PressEscape(Control roControl)
         {
             typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(roControl, new object[] { new KeyPressEventArgs((char)27) });
+                .Invoke(roControl, new object[] { new KeyPressEventArgs((char)Keys.Escape) });
         }
 
         [Fact]

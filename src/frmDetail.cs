@@ -59,7 +59,7 @@ namespace BATCHSEARCH
                     ldatDiffTime = ldatETime - ldatsTime;
                     // Whole days are counted into the hours, so a run of 1 day 2h 3m 4s displays
                     // as 26:03:04.
-                    Sheet.Cells[Sheet.Rows.Count - 1, Sheet.Columns["DIFFTIME"].Index].Value = string.Format("{0:##:##:##}", ((int)ldatDiffTime.TotalHours).ToString().PadLeft(2, Convert.ToChar("0")) + ":" + ldatDiffTime.Minutes.ToString().PadLeft(2, Convert.ToChar("0")) + ":" + ldatDiffTime.Seconds.ToString().PadLeft(2, Convert.ToChar("0")));
+                    Sheet.Cells[Sheet.Rows.Count - 1, Sheet.Columns["DIFFTIME"].Index].Value = string.Format("{0:##:##:##}", ((int)ldatDiffTime.TotalHours).ToString().PadLeft(2, '0') + ":" + ldatDiffTime.Minutes.ToString().PadLeft(2, '0') + ":" + ldatDiffTime.Seconds.ToString().PadLeft(2, '0'));
                 }
 
                 this.ShowDialog(roFrm);
